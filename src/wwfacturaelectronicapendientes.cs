@@ -45,6 +45,7 @@ namespace GeneXus.Programs {
 			lblFiltertextfecabestadofactura5_Internalname = "FILTERTEXTFECABESTADOFACTURA5";
 			edtavFecabidfiltro_Internalname = "vFECABIDFILTRO";
 			imgImage1_Internalname = "IMAGE1";
+			bttBtngenerartodossobres_Internalname = "BTNGENERARTODOSSOBRES";
 			tblTable1_Internalname = "TABLE1";
 			tblTable_Internalname = "TABLE";
 			Form.Internalname = "FORM";
@@ -335,6 +336,7 @@ namespace GeneXus.Programs {
 			lblFiltertextfeiddoctipocfe8_Jsonclick = "";
 			lblFiltertextfecabestadofactura5_Jsonclick = "";
 			imgImage1_Jsonclick = "";
+			bttBtngenerartodossobres_Jsonclick = "";
 			lblFiltertextfeiddocserie_Jsonclick = "";
 			subGrid_Linesclass = "";
 			GridColumn = new GXWebColumn();

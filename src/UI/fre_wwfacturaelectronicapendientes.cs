@@ -10,6 +10,7 @@ using GeneXus.Procedure;
 using GeneXus.Http;
 using GeneXus.Metadata;
 using System.Xml.Serialization;
+using System.ServiceModel;
 namespace GeneXus.Programs {
    [XmlSerializerFormat]
    public partial class wwfacturaelectronicapendientes : GXDataArea, System.Web.SessionState.IRequiresSessionState
@@ -278,7 +279,7 @@ namespace GeneXus.Programs {
       private short subGrid_Collapsed ;
       private short nGXWrapped ;
       private short subGrid_Backstyle ;
-      private int GRID_nFirstRecordOnPage ;
+      private long GRID_nFirstRecordOnPage ;
       private int A6FEIDDocNro ;
       private int gxdynajaxindex ;
       private int subGrid_Islastpage ;
@@ -421,6 +422,8 @@ namespace GeneXus.Programs {
       private string edtavFecabidfiltro_Jsonclick ;
       private string imgImage1_Internalname ;
       private string imgImage1_Jsonclick ;
+      private string bttBtngenerartodossobres_Internalname ;
+      private string bttBtngenerartodossobres_Jsonclick ;
       private string tblTable3_Internalname ;
       private string edtavFefechaaltaini_Jsonclick ;
       private string edtavFefechaaltafin_Jsonclick ;

@@ -172,6 +172,133 @@ namespace GeneXus.Programs {
          }
       }
 
+      protected void START8Q2( )
+      {
+         wbLoad = false;
+         wbEnd = 0;
+         wbStart = 0;
+         context.wjLoc = "";
+         context.nUserReturn = 0;
+         context.wbHandled = 0;
+         wbErr = false;
+         STRUP8Q0( ) ;
+      }
+
+      public override void DispatchEvents( )
+      {
+         EVT8Q2( ) ;
+      }
+
+      protected void EVT8Q2( )
+      {
+         if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )
+         {
+            if ( String.IsNullOrEmpty(StringUtil.RTrim( context.wjLoc)) && ( context.nUserReturn != 1 ) && ! wbErr )
+            {
+               /* Read Web Panel buttons. */
+               sEvt = cgiGet( "_EventName");
+               EvtGridId = cgiGet( "_EventGridId");
+               EvtRowId = cgiGet( "_EventRowId");
+               if ( StringUtil.Len( sEvt) > 0 )
+               {
+                  sEvtType = StringUtil.Left( sEvt, 1);
+                  sEvt = StringUtil.Right( sEvt, (short)(StringUtil.Len( sEvt)-1));
+                  if ( StringUtil.StrCmp(sEvtType, "E") == 0 )
+                  {
+                     sEvtType = StringUtil.Right( sEvt, 1);
+                     if ( StringUtil.StrCmp(sEvtType, ".") == 0 )
+                     {
+                        sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-1));
+                        if ( StringUtil.StrCmp(sEvt, "'GENERARTODOSSOBRES'") == 0 )
+                        {
+                           context.wbHandled = 1;
+                           /* Execute user event: E158Q2 */
+                           E158Q2 ();
+                        }
+                        else if ( StringUtil.StrCmp(sEvt, "'DOEXPORTTOEXCEL'") == 0 )
+                        {
+                           context.wbHandled = 1;
+                           /* Execute user event: E178Q2 */
+                           E178Q2 ();
+                        }
+                     }
+                     else
+                     {
+                        sEvtType = StringUtil.Right( sEvt, 4);
+                        sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-4));
+                        if ( ( StringUtil.StrCmp(sEvt, "VDISPLAY.CLICK.") == 0 ) || ( StringUtil.StrCmp(sEvt, "'DESCARGARTODOSXMLS'.") == 0 ) || ( StringUtil.StrCmp(sEvt, "'DOMARCARPENDIENTE'.") == 0 ) )
+                        {
+                           nGXsfl_115_idx = (short)(NumberUtil.Val( sEvtType, "."));
+                           sGXsfl_115_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_115_idx), 4, 0), 4, "0");
+                           SubsflControlProps_1152( ) ;
+                           A1EmpresaId = (long)(context.localUtil.CToN( cgiGet( edtEmpresaId_Internalname), ",", "."));
+                           A3FECabId = (long)(context.localUtil.CToN( cgiGet( edtFECabId_Internalname), ",", "."));
+                           A2FEFechaAlta = context.localUtil.CToT( cgiGet( edtFEFechaAlta_Internalname), 0);
+                           A231FEHash = cgiGet( "FEHASH_"+sGXsfl_115_idx);
+                           sEvt = StringUtil.Left( sEvt, (short)(StringUtil.Len( sEvt)-1));
+                           if ( StringUtil.StrCmp(sEvt, "VDISPLAY.CLICK") == 0 )
+                           {
+                              context.wbHandled = 1;
+                              /* Execute user event: E138Q2 */
+                              E138Q2 ();
+                           }
+                           else if ( StringUtil.StrCmp(sEvt, "'DESCARGARTODOSXMLS'") == 0 )
+                           {
+                              context.wbHandled = 1;
+                              /* Execute user event: E168Q2 */
+                              E168Q2 ();
+                           }
+                           else if ( StringUtil.StrCmp(sEvt, "'DOMARCARPENDIENTE'") == 0 )
+                           {
+                              context.wbHandled = 1;
+                              /* Execute user event: E188Q2 */
+                              E188Q2 ();
+                           }
+                        }
+                     }
+                  }
+               }
+            }
+         }
+      }
+
+      public override void RenderHtmlContent( )
+      {
+         WE8Q2( ) ;
+      }
+
+      protected void WE8Q2( )
+      {
+         if ( ! GxWebStd.gx_redirect( context) )
+         {
+            Rfr0gs = true;
+            Refresh( ) ;
+            if ( ! GxWebStd.gx_redirect( context) )
+            {
+               RenderHtmlCloseForm8Q2( ) ;
+            }
+         }
+      }
+
+      protected void RenderHtmlCloseForm8Q2( )
+      {
+         /* Send saved values. */
+         GxWebStd.gx_hidden_field( context, "nRC_Grid", StringUtil.LTrim( StringUtil.NToC( (decimal)(nRC_Grid), 8, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "vCOMPROBANTESEXTERNOS", StringUtil.BoolToStr( AV13ComprobantesExternos));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nEOF", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nEOF), 1, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ",", "")));
+         GxWebStd.gx_hidden_field( context, "GX_FocusControl", GX_FocusControl);
+         context.WriteHtmlTextNl( "</form>") ;
+         context.WriteHtmlText( "</body>") ;
+         context.WriteHtmlTextNl( "</html>") ;
+      }
+
+      protected void define_styles( )
+      {
+         context.WriteHtmlTextNl( "<style>table.Grid_WorkWith td, table.Grid_WorkWith th { border: 1px solid #ccc; padding: 2px 4px; }</style>") ;
+      }
+
       protected void GXStart( )
       {
          E128Q2 ();
@@ -388,6 +515,317 @@ namespace GeneXus.Programs {
          else
          {
             wb_table2_8_8Q2( false) ;
+         }
+      }
+
+      protected void WB8Q0( )
+      {
+         if ( context.isAjaxRequest( ) )
+         {
+            disableOutput();
+         }
+         if ( ! wbLoad )
+         {
+            RenderHtmlHeaders( ) ;
+            RenderHtmlOpenForm( ) ;
+            GxWebStd.gx_msg_list( context, "", context.GX_msglist.DisplayMode, "", "", "", "false");
+            wb_table1_2_8Q2( true) ;
+         }
+         else
+         {
+            wb_table1_2_8Q2( false) ;
+         }
+         wbLoad = true;
+      }
+
+      protected void wb_table2_8_8Q2( bool wbgen )
+      {
+         if ( wbgen )
+         {
+            /* Table start */
+            sStyleString = "";
+            GxWebStd.gx_table_start( context, tblTable1_Internalname, tblTable1_Internalname, "", "Table", 0, "", "", 1, 2, sStyleString, "", 0);
+            context.WriteHtmlText( "<tbody>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddoctipocfe_Internalname, "Tipo CFE", "", "", lblFiltertextfeiddoctipocfe_Jsonclick, "", StyleString, "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            TempTags = " onchange=\""+"gx.evt.onchange(this, event)\"";
+            GxWebStd.gx_combobox_ctrl1( context, cmbavFeiddoctipocfe, cmbavFeiddoctipocfe_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(AV48FEIDDocTipoCFE), 3, 0)), 1, cmbavFeiddoctipocfe_Jsonclick, TempTags, "Attribute", "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddocnro_Internalname, "Número", "", "", lblFiltertextfeiddocnro_Jsonclick, "", StyleString, "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            wb_table3_18_8Q2( true) ;
+         }
+         else
+         {
+            wb_table3_18_8Q2( false) ;
+         }
+      }
+
+      protected void wb_table3_18_8Q2( bool wbgen )
+      {
+         if ( wbgen )
+         {
+            /* Table start */
+            sStyleString = "";
+            GxWebStd.gx_table_start( context, tblTable2_Internalname, tblTable2_Internalname, "", "Table", 0, "", "", 0, 0, sStyleString, "", 0);
+            context.WriteHtmlText( "<tbody>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_single_line_edit( context, edtavFeiddocnro_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(AV46FEIDDocNro), 7, 0, ",", "")), StringUtil.LTrim( StringUtil.NToC( (decimal)(AV46FEIDDocNro), 7, 0, ",", "")), TempTags, "", edtavFeiddocnro_Jsonclick, "Attribute", 1, 1, "number", 7, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddocserie_Internalname, "Serie", "", "", lblFiltertextfeiddocserie_Jsonclick, "", StyleString, "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_single_line_edit( context, edtavFeiddocserie_Internalname, AV47FEIDDocSerie, AV47FEIDDocSerie, TempTags, "", edtavFeiddocserie_Jsonclick, "Attribute", 1, 1, "text", 2, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "</tbody>") ;
+            /* End of table */
+            context.WriteHtmlText( "</table>") ;
+            wb_table3_18_8Q2e( true) ;
+         }
+         else
+         {
+            wb_table3_18_8Q2e( false) ;
+         }
+      }
+
+      protected void wb_table3_18_8Q2e( bool wbgen )
+      {
+         if ( wbgen )
+         {
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddoctipocfe2_Internalname, "Fecha emisión", "", "", lblFiltertextfeiddoctipocfe2_Jsonclick, "", StyleString, "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            wb_table4_33_8Q2( true) ;
+         }
+         else
+         {
+            wb_table4_33_8Q2( false) ;
+         }
+      }
+
+      protected void wb_table4_33_8Q2( bool wbgen )
+      {
+         if ( wbgen )
+         {
+            /* Table start */
+            sStyleString = "";
+            GxWebStd.gx_table_start( context, tblTable3_Internalname, tblTable3_Internalname, "", "Table", 0, "", "", 0, 0, sStyleString, "", 0);
+            context.WriteHtmlText( "<tbody>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_single_line_edit( context, edtavFefechaaltaini_Internalname, context.localUtil.Format(AV45FEFechaAltaIni, "99/99/99"), context.localUtil.Format(AV45FEFechaAltaIni, "99/99/99"), TempTags, "", edtavFefechaaltaini_Jsonclick, "Attribute", 1, 1, "text", 8, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_single_line_edit( context, edtavFefechaaltafin_Internalname, context.localUtil.Format(AV44FEFechaAltaFin, "99/99/99"), context.localUtil.Format(AV44FEFechaAltaFin, "99/99/99"), TempTags, "", edtavFefechaaltafin_Jsonclick, "Attribute", 1, 1, "text", 8, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "</tbody>") ;
+            /* End of table */
+            context.WriteHtmlText( "</table>") ;
+            wb_table4_33_8Q2e( true) ;
+         }
+         else
+         {
+            wb_table4_33_8Q2e( false) ;
+         }
+      }
+
+      protected void wb_table4_33_8Q2e( bool wbgen )
+      {
+         if ( wbgen )
+         {
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddoctipocfe6_Internalname, "Razón social emisor", "", "", lblFiltertextfeiddoctipocfe6_Jsonclick, "", StyleString, "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_single_line_edit( context, edtavFeemirznsoc_Internalname, AV41FEEmiRznSoc, AV41FEEmiRznSoc, TempTags, "", edtavFeemirznsoc_Jsonclick, "Attribute", 1, 1, "text", 150, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddoctipocfe7_Internalname, "Documento receptor", "", "", lblFiltertextfeiddoctipocfe7_Jsonclick, "", StyleString, "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_single_line_edit( context, edtavFerecdocrecep_Internalname, AV49FERECDOCRECEP, AV49FERECDOCRECEP, TempTags, "", edtavFerecdocrecep_Jsonclick, "Attribute", 1, 1, "text", 20, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddoctipocfe3_Internalname, "Razón social receptor", "", "", lblFiltertextfeiddoctipocfe3_Jsonclick, "", StyleString, "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_single_line_edit( context, edtavFerecrznsocrecep_Internalname, AV50FERecRznSocRecep, AV50FERecRznSocRecep, TempTags, "", edtavFerecrznsocrecep_Jsonclick, "Attribute", 1, 1, "text", 150, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddoctipocfe4_Internalname, "Sucursal", "", "", lblFiltertextfeiddoctipocfe4_Jsonclick, "", StyleString, "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_combobox_ctrl1( context, dynavSucursalcoddgisuc, dynavSucursalcoddgisuc_Internalname, StringUtil.Trim( StringUtil.Str( (decimal)(AV76SucursalCodDgiSuc), 4, 0)), 1, dynavSucursalcoddgisuc_Jsonclick, TempTags, "Attribute", "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddoctipocfe5_Internalname, "ID único", "", "", lblFiltertextfeiddoctipocfe5_Jsonclick, "", StyleString, "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_single_line_edit( context, edtavFefacturaidunico_Internalname, AV43FEFacturaIDUnico, AV43FEFacturaIDUnico, TempTags, "", edtavFefacturaidunico_Jsonclick, "Attribute", 1, 1, "text", 40, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_label_ctrl( context, lblFiltertextfeiddoctipocfe8_Internalname, "Adenda", "", "", lblFiltertextfeiddoctipocfe8_Jsonclick, "", StyleString, "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_single_line_edit( context, edtavFeadenda_Internalname, AV35FEAdenda, AV35FEAdenda, TempTags, "", edtavFeadenda_Jsonclick, "Attribute", 1, 1, "text", 20000, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_label_ctrl( context, lblFiltertextfecabestadofactura5_Internalname, "Id", "", "", lblFiltertextfecabestadofactura5_Jsonclick, "", StyleString, "TextBlock", 0, "", 1, 1, 0, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_single_line_edit( context, edtavFecabidfiltro_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(AV38FECabIdFiltro), 15, 0, ",", "")), StringUtil.LTrim( StringUtil.NToC( (decimal)(AV38FECabIdFiltro), 15, 0, ",", "")), TempTags, "", edtavFecabidfiltro_Jsonclick, "Attribute", 1, 1, "number", 15, "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            /* Static images/pictures */
+            GxWebStd.gx_bitmap( context, imgImage1_Internalname, context.GetImagePath( "d2edc97d-28a1-42b1-bc49-da6d6495f3d7", "", context.GetTheme( )), "", "", "Exportar a Excel", 1, "'"+""+"'"+",false,"+"'"+"E\\'DOEXPORTTOEXCEL\\'."+"'", imgImage1_Jsonclick, "Image", "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "<td>") ;
+            GxWebStd.gx_button_ctrl( context, bttBtngenerartodossobres_Internalname, "Generar todos los sobres", "'"+""+"'"+",false,"+"'"+"E\\'GENERARTODOSSOBRES\\'."+"'", bttBtngenerartodossobres_Jsonclick, "BtnDefault", "HLP_WWFacturaElectronicaPendientes.htm");
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "</tbody>") ;
+            /* End of table */
+            context.WriteHtmlText( "</table>") ;
+            wb_table2_8_8Q2e( true) ;
+         }
+         else
+         {
+            wb_table2_8_8Q2e( false) ;
+         }
+      }
+
+      protected void wb_table2_8_8Q2e( bool wbgen )
+      {
+         if ( wbgen )
+         {
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "<tr>") ;
+            context.WriteHtmlText( "<td>") ;
+            /*  Grid Control  */
+            GridContainer.AddObjectProperty("Class", subGrid_Class);
+            GridContainer.AddObjectProperty("Rows", subGrid_Rows);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Empresa");
+            GridColumn.AddObjectProperty("Visible", "0");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Id");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Tipo CFE");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Número");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Serie");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Fecha emisión");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "RUC emisor");
+            GridColumn.AddObjectProperty("Visible", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtFEEMIRUCEmisor_Visible), 5, 0, ".", "")));
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Razón social emisor");
+            GridColumn.AddObjectProperty("Visible", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtFEEMIRznSoc_Visible), 5, 0, ".", "")));
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Documento receptor");
+            GridColumn.AddObjectProperty("Visible", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtFERECDocRecep_Visible), 5, 0, ".", "")));
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Razón social receptor");
+            GridColumn.AddObjectProperty("Visible", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtFERECRznSocRecep_Visible), 5, 0, ".", "")));
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Moneda");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Monto a pagar");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Estado");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Estado recibido");
+            GridColumn.AddObjectProperty("Visible", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtavCferecestado_Visible), 5, 0, ".", "")));
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Sobre");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Sobre EE");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "ID único");
+            GridColumn.AddObjectProperty("Visible", "0");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "Fecha alta");
+            GridColumn.AddObjectProperty("Visible", "0");
+            GridContainer.AddColumnProperties(GridColumn);
+            GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+            GridColumn.AddObjectProperty("Title", "ID único");
+            GridColumn.AddObjectProperty("Visible", StringUtil.LTrim( StringUtil.NToC( (decimal)(edtavSubfefacturaidunico_Visible), 5, 0, ".", "")));
+            GridContainer.AddColumnProperties(GridColumn);
+            if ( wbEnd == 115 )
+            {
+               wbEnd = 0;
+               nRC_Grid = (short)(nGXsfl_115_idx-1);
+               context.WriteHtmlText( "<div id=\""+"GridContainer"+"Div\" data-gxgridid=\"115\">"+GridContainer.ToHtml( subGrid_Internalname)+"</div>") ;
+            }
+            context.WriteHtmlText( "</td>") ;
+            context.WriteHtmlText( "</tr>") ;
+            context.WriteHtmlText( "</tbody>") ;
+            /* End of table */
+            context.WriteHtmlText( "</table>") ;
          }
       }
    }

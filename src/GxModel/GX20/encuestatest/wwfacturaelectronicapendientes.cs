@@ -8,63 +8,6 @@ using GeneXus.Encryption;
 namespace GeneXus.Programs {
    public partial class wwfacturaelectronicapendientes : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {
-      private short nRC_Grid ;
-
-      private short AV48FEIDDocTipoCFE ;
-      private short AV76SucursalCodDgiSuc ;
-      private short A4FEIDDocTipoCFE ;
-      private short nDonePA ;
-      private short gxcookieaux ;
-      private int gxdynajaxindex ;
-      private int subGrid_Islastpage ;
-      private string GX_FocusControl ;
-      private string edtavImprimir_Internalname ;
-      private string edtavDisplay_Internalname ;
-      private string edtavEliminar_Internalname ;
-      private string edtavDownload_Internalname ;
-      private string edtEmpresaId_Internalname ;
-      private string edtFECabId_Internalname ;
-      private string cmbFEIDDocTipoCFE_Internalname ;
-      private string edtFEIDDocNro_Internalname ;
-      private string edtFEIDDocSerie_Internalname ;
-      private string edtFEIDDocFchEmis_Internalname ;
-      private string edtFEEMIRUCEmisor_Internalname ;
-      private string edtFEEMIRznSoc_Internalname ;
-      private string edtFERECDocRecep_Internalname ;
-      private string edtFERECRznSocRecep_Internalname ;
-      private string edtFETOTTpoMoneda_Internalname ;
-      private string edtFETOTMntPagar_Internalname ;
-      private string cmbFECabEstadoFactura_Internalname ;
-      private string edtavCferecestado_Internalname ;
-      private string edtSobreId_Internalname ;
-      private string edtSobreEEId_Internalname ;
-      private string edtFEFacturaIdUnico_Internalname ;
-      private string edtFEFechaAlta_Internalname ;
-      private string edtavSubfefacturaidunico_Internalname ;
-      private string A103FECabEstadoFactura ;
-      private string GXKey ;
-      private string GXCCtl ;
-      private string cmbavFeiddoctipocfe_Internalname ;
-      private string gxwrpcisep ;
-      private bool n4FEIDDocTipoCFE ;
-      private bool n103FECabEstadoFactura ;
-      private string AV61Imprimir ;
-      private string AV17Display ;
-      private string AV18download ;
-      private string AV25Eliminar ;
-      private GxStringCollection gxdynajaxctrlcodr ;
-      private GxStringCollection gxdynajaxctrldescr ;
-      private GXWebGrid GridContainer ;
-      private GXCombobox cmbavFeiddoctipocfe ;
-      private GXCombobox dynavSucursalcoddgisuc ;
-      private GXCombobox cmbFEIDDocTipoCFE ;
-      private GXCombobox cmbFECabEstadoFactura ;
-      private IDataStoreProvider pr_default ;
-      private short[] H008Q2_A320SucursalCodDgiSuc ;
-      private string[] H008Q2_A317SucursalNombre ;
-      private SdtContext AV15Context ;
-      private short nGXsfl_115_idx ;
-      private string sGXsfl_115_idx ;
       protected void PA8Q2( )
       {
          if ( nDonePA == 0 )
@@ -325,6 +268,68 @@ namespace GeneXus.Programs {
             edtavSubfefacturaidunico_Internalname = "vSUBFEFACTURAIDUNICO_" + sGXsfl_115_idx ;
          }
          context.GX_webresponse.AddString(GridContainer.ToJavascriptSource());
+      }
+
+      protected void SubsflControlProps_1152( )
+      {
+         edtavImprimir_Internalname = "vIMPRIMIR_"+sGXsfl_115_idx;
+         edtavDisplay_Internalname = "vDISPLAY_"+sGXsfl_115_idx;
+         edtavEliminar_Internalname = "vELIMINAR_"+sGXsfl_115_idx;
+         edtavDownload_Internalname = "vDOWNLOAD_"+sGXsfl_115_idx;
+         edtEmpresaId_Internalname = "EMPRESAID_"+sGXsfl_115_idx;
+         edtFECabId_Internalname = "FECABID_"+sGXsfl_115_idx;
+         cmbFEIDDocTipoCFE_Internalname = "FEIDDOCTIPOCFE_"+sGXsfl_115_idx;
+         edtFEIDDocNro_Internalname = "FEIDDOCNRO_"+sGXsfl_115_idx;
+         edtFEIDDocSerie_Internalname = "FEIDDOCSERIE_"+sGXsfl_115_idx;
+         edtFEIDDocFchEmis_Internalname = "FEIDDOCFCHEMIS_"+sGXsfl_115_idx;
+         edtFEEMIRUCEmisor_Internalname = "FEEMIRUCEMISOR_"+sGXsfl_115_idx;
+         edtFEEMIRznSoc_Internalname = "FEEMIRZNSOC_"+sGXsfl_115_idx;
+         edtFERECDocRecep_Internalname = "FERECDOCRECEP_"+sGXsfl_115_idx;
+         edtFERECRznSocRecep_Internalname = "FERECRZNSOCRECEP_"+sGXsfl_115_idx;
+         edtFETOTTpoMoneda_Internalname = "FETOTTPOMONEDA_"+sGXsfl_115_idx;
+         edtFETOTMntPagar_Internalname = "FETOTMNTPAGAR_"+sGXsfl_115_idx;
+         cmbFECabEstadoFactura_Internalname = "FECABESTADOFACTURA_"+sGXsfl_115_idx;
+         edtavCferecestado_Internalname = "vCFERECESTADO_"+sGXsfl_115_idx;
+         edtSobreId_Internalname = "SOBREID_"+sGXsfl_115_idx;
+         edtSobreEEId_Internalname = "SOBREEEID_"+sGXsfl_115_idx;
+         edtFEFacturaIdUnico_Internalname = "FEFACTURAIDUNICO_"+sGXsfl_115_idx;
+         edtFEFechaAlta_Internalname = "FEFECHAALTA_"+sGXsfl_115_idx;
+         edtavSubfefacturaidunico_Internalname = "vSUBFEFACTURAIDUNICO_"+sGXsfl_115_idx;
+      }
+
+      protected void sendrow_1152( )
+      {
+         GridRow = GXWebRow.GetNew(context,GridContainer);
+         /* Active Bitmap Variable */
+         GridRow.AddColumnProperties("bitmap", 1, isAjaxCallMode( ), new Object[] {(string)edtavImprimir_Internalname,context.convertURL( AV61Imprimir),(string)edtavImprimir_Link,(string)edtavImprimir_Linktarget,(string)edtavImprimir_Tooltiptext,(short)1,(string)""});
+         GridRow.AddColumnProperties("bitmap", 1, isAjaxCallMode( ), new Object[] {(string)edtavDisplay_Internalname,context.convertURL( AV17Display),(string)"",(string)"",(string)edtavDisplay_Tooltiptext,edtavDisplay_Visible,"'"+""+"'"+",false,"+"'"+"EVDISPLAY.CLICK."+sGXsfl_115_idx+"'"});
+         GridRow.AddColumnProperties("bitmap", 1, isAjaxCallMode( ), new Object[] {(string)edtavEliminar_Internalname,context.convertURL( AV25Eliminar),(string)"",(string)"",(string)"Marcar pendiente",edtavEliminar_Visible,"'"+""+"'"+",false,"+"'"+"E\\'DOMARCARPENDIENTE\\'."+sGXsfl_115_idx+"'"});
+         GridRow.AddColumnProperties("bitmap", 1, isAjaxCallMode( ), new Object[] {(string)edtavDownload_Internalname,context.convertURL( AV18download),(string)"",(string)"",(string)edtavDownload_Tooltiptext,edtavDownload_Visible,"'"+""+"'"+",false,"+"'"+"E\\'DESCARGARTODOSXMLS\\'."+sGXsfl_115_idx+"'"});
+         /* Single line edit */
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtEmpresaId_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A1EmpresaId), 10, 0, ",", "")),StringUtil.LTrim( StringUtil.NToC( (decimal)(A1EmpresaId), 10, 0, ",", "")),(short)0});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtFECabId_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A3FECabId), 15, 0, ",", "")),StringUtil.LTrim( StringUtil.NToC( (decimal)(A3FECabId), 15, 0, ",", "")),(short)1});
+         GridRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {(GXCombobox)cmbFEIDDocTipoCFE,(string)cmbFEIDDocTipoCFE_Internalname,StringUtil.Trim( StringUtil.Str( (decimal)(A4FEIDDocTipoCFE), 3, 0)),(short)1});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtFEIDDocNro_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A6FEIDDocNro), 7, 0, ",", "")),StringUtil.LTrim( StringUtil.NToC( (decimal)(A6FEIDDocNro), 7, 0, ",", "")),(short)1});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtFEIDDocSerie_Internalname,StringUtil.RTrim( A5FEIDDocSerie),StringUtil.RTrim( A5FEIDDocSerie),(short)1});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtFEIDDocFchEmis_Internalname,context.localUtil.Format(A7FEIDDocFchEmis, "99/99/99"),context.localUtil.Format(A7FEIDDocFchEmis, "99/99/99"),(short)1});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtFEEMIRUCEmisor_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A14FEEMIRUCEmisor), 12, 0, ",", "")),StringUtil.LTrim( StringUtil.NToC( (decimal)(A14FEEMIRUCEmisor), 12, 0, ",", "")),edtFEEMIRUCEmisor_Visible});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtFEEMIRznSoc_Internalname,A15FEEMIRznSoc,A15FEEMIRznSoc,edtFEEMIRznSoc_Visible});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtFERECDocRecep_Internalname,A27FERECDocRecep,A27FERECDocRecep,edtFERECDocRecep_Visible});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtFERECRznSocRecep_Internalname,A28FERECRznSocRecep,A28FERECRznSocRecep,edtFERECRznSocRecep_Visible});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtFETOTTpoMoneda_Internalname,A34FETOTTpoMoneda,A34FETOTTpoMoneda,(short)1});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtFETOTMntPagar_Internalname,StringUtil.LTrim( StringUtil.NToC( A55FETOTMntPagar, 18, 2, ",", "")),StringUtil.LTrim( StringUtil.NToC( A55FETOTMntPagar, 18, 2, ",", "")),(short)1});
+         GridRow.AddColumnProperties("combobox", 2, isAjaxCallMode( ), new Object[] {(GXCombobox)cmbFECabEstadoFactura,(string)cmbFECabEstadoFactura_Internalname,StringUtil.RTrim( A103FECabEstadoFactura),(short)1});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtavCferecestado_Internalname,AV11CFERecEstado,AV11CFERecEstado,edtavCferecestado_Visible});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtSobreId_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A157SobreId), 10, 0, ",", "")),StringUtil.LTrim( StringUtil.NToC( (decimal)(A157SobreId), 10, 0, ",", "")),(short)1});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtSobreEEId_Internalname,StringUtil.LTrim( StringUtil.NToC( (decimal)(A236SobreEEId), 10, 0, ",", "")),StringUtil.LTrim( StringUtil.NToC( (decimal)(A236SobreEEId), 10, 0, ",", "")),(short)1});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtFEFacturaIdUnico_Internalname,A321FEFacturaIdUnico,A321FEFacturaIdUnico,(short)0});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtFEFechaAlta_Internalname,context.localUtil.TToC( A2FEFechaAlta, 10, 8, 0, 3, "/", ":", " "),context.localUtil.TToC( A2FEFechaAlta, 10, 8, 0, 3, "/", ":", " "),(short)0});
+         GridRow.AddColumnProperties("edit", 2, isAjaxCallMode( ), new Object[] {(string)edtavSubfefacturaidunico_Internalname,AV75SubFEFacturaIDUnico,AV75SubFEFacturaIDUnico,edtavSubfefacturaidunico_Visible});
+         GridRow.AddHidden("FEHASH_"+sGXsfl_115_idx, StringUtil.RTrim( A231FEHash));
+         GridContainer.AddRow(GridRow);
+         nGXsfl_115_idx = (short)(((subGrid_Islastpage==1)&&(nGXsfl_115_idx+1>subGrid_Recordsperpage( )) ? 1 : nGXsfl_115_idx+1));
+         sGXsfl_115_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_115_idx), 4, 0), 4, "0");
+         SubsflControlProps_1152( ) ;
       }
 
       protected void Refresh( )
