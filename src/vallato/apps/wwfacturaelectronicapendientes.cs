@@ -354,6 +354,8 @@ namespace GeneXus.Programs {
          edtFEEMIRznSoc_Visible = 0;
          edtFERECDocRecep_Visible = 1;
          edtFERECRznSocRecep_Visible = 1;
+         /* Execute user subroutine: 'GUARDARFILTROS' */
+         S11179 ();
       }
 
       protected void E138Q2( )
