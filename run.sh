@@ -47,7 +47,7 @@ CONF
 nohup fastcgi-mono-server4 /applications=/:$ROOT/ /socket=tcp:127.0.0.1:$FCGI_PORT > $RUN/fastcgi.log 2>&1 &
 nginx -c $RUN/nginx.conf
 URL=http://127.0.0.1:$PORT
-for i in $(seq 60); do curl -s -o /dev/null "$URL/login.aspx" && break; sleep 1; done
+for i in $(seq 60); do python3 -c "import urllib.request; urllib.request.urlopen('$URL/login.aspx?Session=', timeout=60)" 2>/dev/null && break; sleep 1; done
 echo "Site: $URL/wwfacturaelectronicapendientes.aspx (sign in: $URL/login.aspx?EmpresaId=1&RolId=1)"
 if [ "${1:-start}" = test ]; then
    PANEL_URL=$URL python3 tests/test_panel.py
