@@ -58,7 +58,7 @@ namespace GeneXus.Data
 
 namespace GeneXus.Data.NTier
 {
-   public static class GxErrorMask { public const int GX_NOMASK = 0; public const int GX_MASKLOOPLOCK = 1; public const int GX_MASKNOTFOUND = 2; public const int GX_MASKDUPKEY = 4; }
+   public static class GxErrorMask { public const int GX_NOMASK = 0; public const int GX_MASKLOOPLOCK = 1; public const int GX_MASKNOTFOUND = 2; }
    public static class GxCacheFrequency { public const int OFF = 0; }
 
    public class ParDef
@@ -100,7 +100,6 @@ namespace GeneXus.Data.NTier
       string getVarchar( int id );
       DateTime getGXDate( int id );
       DateTime getGXDateTime( int id );
-      bool getBool( int id );
       bool wasNull( int id );
    }
 
@@ -143,7 +142,6 @@ namespace GeneXus.Data.NTier
       public string getVarchar( int id ) { return (string)V( id ) ?? ""; }
       public DateTime getGXDate( int id ) { return ( (DateTime?)V( id ) ?? DateTime.MinValue ).Date; }
       public DateTime getGXDateTime( int id ) { return (DateTime?)V( id ) ?? DateTime.MinValue; }
-      public bool getBool( int id ) { return (bool?)V( id ) ?? false; }
       public bool wasNull( int id ) { return V( id ) == null; }
    }
 

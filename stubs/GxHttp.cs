@@ -84,7 +84,7 @@ namespace GeneXus.Http
    {
       static string A( string s ) { return HttpUtility.HtmlAttributeEncode( s ?? "" ); }
       static string Hidden( int visible ) { return visible == 0 ? " style=\"display:none\"" : ""; }
-      static string OnClick( string evt ) { return string.IsNullOrEmpty( evt ) ? "" : " onclick=\"gx.evt.execEvt(" + evt + ");\""; }
+      internal static string OnClick( string evt ) { return string.IsNullOrEmpty( evt ) ? "" : " onclick=\"gx.evt.execEvt(" + evt + ");\""; }
 
       public static void gx_html_headers( IGxContext context, int n, string a, string b, GxStringCollection meta, GxStringCollection metaequiv )
       {

@@ -25,14 +25,15 @@ namespace GeneXus.WebControls
          Descriptions.Add( description );
       }
       public void removeAllItems( ) { Values.Clear(); Descriptions.Clear(); }
+      int IndexOf( string value ) { return Values.FindIndex( v => StringUtil.StrCmp( v, value ) == 0 ); }
       public string getValidValue( string value )
       {
-         int i = Values.FindIndex( v => StringUtil.StrCmp( v, value ) == 0 );
+         int i = IndexOf( value );
          return i >= 0 ? Values[i] : ( ItemCount > 0 ? Values[0] : "" );
       }
       public string getItemText( string value )
       {
-         int i = Values.FindIndex( v => StringUtil.StrCmp( v, value ) == 0 );
+         int i = IndexOf( value );
          return i >= 0 ? Descriptions[i] : value;
       }
    }
@@ -75,7 +76,7 @@ namespace GeneXus.WebControls
       internal static string Bitmap( string id, string url, string link, string target, string tooltip, int visible, string evt )
       {
          string img = "<img id=\"" + id + "\" src=\"" + HttpUtility.HtmlAttributeEncode( url ) + "\" title=\"" + HttpUtility.HtmlAttributeEncode( tooltip ) + "\""
-            + ( visible == 0 ? " style=\"display:none\"" : "" ) + ( string.IsNullOrEmpty( evt ) ? "" : " onclick=\"gx.evt.execEvt(" + evt + ");\"" ) + " />";
+            + ( visible == 0 ? " style=\"display:none\"" : "" ) + GeneXus.Http.GxWebStd.OnClick( evt ) + " />";
          return string.IsNullOrEmpty( link ) ? img : "<a href=\"" + HttpUtility.HtmlAttributeEncode( link ) + "\" target=\"" + target + "\">" + img + "</a>";
       }
 
