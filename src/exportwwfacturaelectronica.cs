@@ -187,6 +187,7 @@ namespace GeneXus.Programs {
          short[] GXv_int1 = new short[15];
          Object[] GXv_Object2 = new Object[2];
          /* Filters of parameters 2 to 14, each only when its constraint is given (not blank, 0 nor the empty date) */
+         /* The FEFechaAlta range is the panel's "Fecha emisión" filter: it bounds FEIDDocFchEmis, as the panel's list does */
          string[] GXv_char3 = new string[] {"FECabEstadoFactura = :AV9FECabEstadoFactura", "FEIDDocFchEmis >= :AV14FEFechaAltaIni", "FEIDDocFchEmis <= :AV13FEFechaAltaFin",
             "FEEMIRznSoc like :lV10FEEmiRznSoc", "FEFacturaIdUnico = :AV12FEFacturaIDUnico", "FEIDDocNro = :AV17FEIDDocNro", "FEIDDocSerie = :AV18FEIDDocSerie",
             "FEIDDocTipoCFE = :AV19FEIDDocTipoCFE", "FERECDocRecep = :AV20FERECDOCRECEP", "CAST(FEEMIRUCEmisor AS VARCHAR(20)) = :AV20FERECDOCRECEP1",
