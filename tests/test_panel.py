@@ -91,7 +91,7 @@ def d(days):
     return (TODAY + datetime.timedelta(days=days)).strftime("%d/%m/%y")
 
 
-# Job 1: the signed-in company's pending vouchers of the last 15 days, with the form at its defaults.
+# The signed-in company's pending vouchers of the last 15 days, with the form at its defaults.
 def test_open_signed_in():
     company(9101, dict(FECabId=1, FEFacturaIdUnico="ABCDEFGHIJKLMNOPQRSTUVWXYZ", FEHash="h1"),
             dict(FECabId=2, FECabEstadoFactura="AE"), dict(FECabId=3, FEIDDocFchEmis=TODAY - datetime.timedelta(days=16)))
@@ -108,13 +108,13 @@ def test_open_signed_in():
     assert rows(page)[0]["vSUBFEFACTURAIDUNICO"] == "ABCDEFGHIJKLMNOPQRST"
 
 
-# Job 2: nobody signed in is sent to notauthorized.aspx.
+# Nobody signed in is sent to notauthorized.aspx.
 def test_not_signed_in():
     status, headers, _ = Browser().panel()
     assert status == 302 and headers["Location"].endswith("notauthorized.aspx?WWFacturaElectronicaPendientes"), headers
 
 
-# Job 3: every filter, posted, narrows the list; its value comes back in the form.
+# Every filter, posted, narrows the list; its value comes back in the form.
 def test_filters():
     company(9103, dict(FECabId=1, FEIDDocTipoCFE=101, FEEMIRznSoc="Alfa SA", FERECDocRecep="2100", FERECRznSocRecep="Uno SA",
                        FEEMICdgDGISucur=3, FEFacturaIdUnico="U1", FEAdenda="orden 55"),
@@ -131,7 +131,7 @@ def test_filters():
         assert form_of(page).get("v" + name.upper()) == value or f'value="{value}" selected' in page, name
 
 
-# Job 3, its error path: a bad number or date gives GeneXus's message and the page still answers.
+# A bad number or date gives GeneXus's message and the page still answers.
 def test_bad_filter_values():
     company(9104, dict(FECabId=1))
     browser = Browser(9104)
@@ -141,7 +141,7 @@ def test_bad_filter_values():
     assert status == 200 and messages(page) == ["Fecha u hora no válida en FEFecha Alta Ini"], messages(page)
 
 
-# Job 4: external vouchers show the state of the matching received CFE, or NR.
+# External vouchers show the state of the matching received CFE, or NR.
 def test_external_vouchers():
     company(9105, dict(FECabId=1, FEFacturaEsExterna=1, FEIDDocNro=10, FETOTMntTotal=50),
             dict(FECabId=2, FEFacturaEsExterna=1, FEIDDocNro=11), dict(FECabId=3))
@@ -155,7 +155,7 @@ def test_external_vouchers():
     assert ids(page) == [3] and '<th style="display:none">Estado recibido</th>' in page
 
 
-# Job 5: the branch list data call answers the company's branches.
+# The branch list data call answers the company's branches.
 def test_branch_data_call():
     company(9106)
     context = urllib.parse.quote(json.dumps({"EmpresaId": 9106, "RolId": 1}), safe="")
@@ -163,7 +163,7 @@ def test_branch_data_call():
     assert body == '(new Array( new Array({c:"0",d:"Todas"},{c:"3",d:"Centro"},{c:"7",d:"Pocitos"})))', body
 
 
-# Job 11: the filters in force are in the web session after a refresh.
+# The filters in force are in the web session after a refresh.
 def test_filters_kept_in_session():
     company(9107)
     browser = Browser(9107)
@@ -179,14 +179,14 @@ def click(browser, event, query=""):
     return browser.panel(query, event, form=form_of(page))
 
 
-# Job 6: display redirects with the row's keys and hash.
+# Display redirects with the row's keys and hash.
 def test_display():
     company(9108, dict(FECabId=7, FEHash="hash7"))
     status, headers, _ = click(Browser(9108), "EVDISPLAY.CLICK.0001")
     assert status == 302 and headers["Location"].endswith("consultacomprobantesession.aspx?9108,20260102,7,hash7"), headers
 
 
-# Job 7: the administrator downloads the XML; another role gets the message.
+# The administrator downloads the XML; another role gets the message.
 def test_download_xml():
     company(9109, dict(FECabId=8))
     status, headers, _ = click(Browser(9109), "E'DESCARGARTODOSXMLS'.0001")
@@ -195,7 +195,7 @@ def test_download_xml():
     assert status == 200 and messages(page) == ["No tiene permisos para ejecutar esta acción"]
 
 
-# Job 8: one new envelope holds every PF/FS voucher of the company not yet in one; other roles get the message.
+# One new envelope holds every PF/FS voucher of the company not yet in one; other roles get the message.
 def test_generate_envelopes():
     company(9110, dict(FECabId=1), dict(FECabId=2, FECabEstadoFactura="FS"), dict(FECabId=3, FECabEstadoFactura="AE"))
     company(9111, dict(FECabId=4))
@@ -211,7 +211,7 @@ def test_generate_envelopes():
     assert ids(page) == [5], ids(page)
 
 
-# Job 9: mark pending takes the voucher out of its envelope, PF again.
+# Mark pending takes the voucher out of its envelope, PF again.
 def test_mark_pending():
     company(9112)
     voucher(9112, dict(FECabId=1, SobreId=sql("INSERT INTO Sobre (EmpresaId, SobreFechaAlta) VALUES (9112, now()) RETURNING SobreId")))
@@ -226,7 +226,7 @@ def xlsx_rows(data):
     return [re.findall(r"<(?:x:)?[tv](?: [^>]*)?>([^<]*)<", row) for row in re.findall(r"<(?:x:)?row.*?</(?:x:)?row>", sheet)]
 
 
-# Job 10: the export writes the vouchers that match the filters and sends the browser to the workbook.
+# The export writes the vouchers that match the filters and sends the browser to the workbook.
 def test_export_to_excel():
     company(9113, dict(FECabId=1, FERECRznSocRecep="Uno SA"), dict(FECabId=2, FERECRznSocRecep="Dos SA"))
     browser = Browser(9113)
@@ -246,7 +246,7 @@ def test_export_to_excel():
         shutil.move(folder + ".bak", folder)
 
 
-# Job 12: an event posted as gxajaxEvt answers JSON, and gxajaxNewRow_Grid the rows' JSON.
+# An event posted as gxajaxEvt answers JSON, and gxajaxNewRow_Grid the rows' JSON.
 def test_ajax_call_forms():
     company(9114, dict(FECabId=3, FEHash="h3"))
     browser = Browser(9114)
